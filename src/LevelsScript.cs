@@ -137,7 +137,9 @@ public class LevelsScript : MonoBehaviour
             total += 50  * System.Math.Pow(1.15, level);
         }
         
-        return total;
+        // 50 * 1.15 comes out as 57.49999999999999; rounding off that float error keeps level 1
+        // at the 57.5 that rounds to 58.
+        return System.Math.Round(total, 9);
     }
 
 
