@@ -23,12 +23,13 @@ public class ShapeMovement : MonoBehaviour
     {
         // The first Update comes after every Start, so the game has started; when an easing ends
         // the scale text and the spawn range settle on the final scale.
-        if (!started || (wasUpdating && !updateSize))
+        bool settle = !started || (wasUpdating && !updateSize);
+        started = true;
+        wasUpdating = updateSize;
+        if (settle)
         {
-            started = true;
             sts.UpdateScaleSize();
         }
-        wasUpdating = updateSize;
 
         for (int i = 0; i < transform.childCount; i++)
         {

@@ -270,8 +270,11 @@ public class StatsScript : MonoBehaviour {
 		string[] cba = ba[0].Split('.');
 		if (cba[0].Length == 1 && cba[0][0] == '1' && cba[1] == "000") {
 			scaleL.text = cba[0]+"."+cba[1]+" "+ba[1];
-		} else {
+		} else if (cba.Length > 1) {
 			scaleL.text = cba[0]+"."+cba[1]+" "+ba[1]+"s"; //indicates the display of size is per second
+		} else {
+			// From 1,000 yottametres on the text has no dot, as UpdateSpeed allows for.
+			scaleL.text = cba[0]+" "+ba[1]+"s";
 		}
 		
 		sps.UpdateSpawnIndexes(scaleSizeT, true);
