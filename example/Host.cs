@@ -60,7 +60,8 @@ public class Host
                 case "show":
                     if (words.Length > 1)
                     {
-                        Show(Find(words[1]), words[1].Substring(0, words[1].Length - Find(words[1]).name.Length));
+                        Transform shown = Find(words[1]);
+                        Show(shown, words[1].Substring(0, words[1].Length - shown.name.Length));
                     }
                     else
                     {

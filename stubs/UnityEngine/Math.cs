@@ -117,7 +117,7 @@ namespace UnityEngine
             return MathF.Sin(f);
         }
 
-        public static float Clamp01(float value)
+        internal static float Clamp01(float value)
         {
             return Math.Clamp(value, 0f, 1f);
         }

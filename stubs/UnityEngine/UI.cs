@@ -54,7 +54,7 @@ namespace UnityEngine.UI
         public float value;
     }
 
-    public class Button : Behaviour, IPointerClickHandler
+    public class Button : Behaviour
     {
         public bool interactable = true;
         public Events.UnityEvent onClick = new Events.UnityEvent();
@@ -80,10 +80,5 @@ namespace UnityEngine.EventSystems
     public interface IDragHandler
     {
         void OnDrag(PointerEventData eventData);
-    }
-
-    public interface IPointerClickHandler
-    {
-        void OnPointerClick(PointerEventData eventData);
     }
 }
