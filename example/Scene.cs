@@ -91,7 +91,7 @@ public static class Scene
         ups.defaultPlayer = player;
         ups.tier = 1;
         ups.upgradesHave = new bool[9];
-        scripts.GetComponent<UniverseBookScript>().lockedSprite = Art("Locked");
+        Sprite locked = scripts.GetComponent<UniverseBookScript>().lockedSprite = Art("Locked");
         scripts.GetComponent<EndScript>().medal = medal;
         scripts.GetComponent<EndScript>().endThingy = End();
 
@@ -134,7 +134,7 @@ public static class Scene
             Button button = Ui("Button" + i, line.gameObject, typeof(Button)).GetComponent<Button>();
             button.interactable = false;
             button.onClick.AddListener(() => click.OpenInfo(id));
-            Ui("Image", button.gameObject, typeof(Image)).GetComponent<Image>().sprite = Art("Locked");
+            Ui("Image", button.gameObject, typeof(Image)).GetComponent<Image>().sprite = locked;
         }
     }
 
