@@ -128,13 +128,8 @@ namespace UnityEngine
 
         private static void Run(Routine r)
         {
-            try
+            if (r.body == null)
             {
-                if (r.body != null)
-                {
-                    Resume(r);
-                    return;
-                }
                 if (r.repeat > 0)
                 {
                     r.wakeAt += r.repeat;
@@ -143,7 +138,12 @@ namespace UnityEngine
                 {
                     routines.Remove(r);
                 }
-                r.owner.Method(r.name).Invoke(r.owner, BindingFlags.DoNotWrapExceptions, null, null, null);
+                Send(r.owner, r.name);
+                return;
+            }
+            try
+            {
+                Resume(r);
             }
             catch (Exception e)
             {
