@@ -58,6 +58,7 @@ public class UniverseBookScript : MonoBehaviour
 	public void OpenBook ()
 	{
 		if(!isOpen){
+			StopCoroutine ("FadeOut");
 			StartCoroutine ("FadeIn");
 			isOpen = true;
 		}else{
@@ -66,6 +67,7 @@ public class UniverseBookScript : MonoBehaviour
 	}
 
 	public void CloseBook(){
+		StopCoroutine ("FadeIn");
 		StartCoroutine ("FadeOut");
 		isOpen = false;
 	}

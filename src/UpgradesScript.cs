@@ -206,6 +206,7 @@ public class UpgradesScript : MonoBehaviour {
         // Pressing the upgrades button while open closes the panel instead of reopening it.
         if (!isOpen)
         {
+            StopCoroutine("FadeOut");
             StartCoroutine("FadeIn");
             isOpen = true;
         }
@@ -217,6 +218,7 @@ public class UpgradesScript : MonoBehaviour {
 
     public void CloseUpgrades()
     { // once the back button is pressed
+        StopCoroutine("FadeIn");
         StartCoroutine("FadeOut");
         isOpen = false;
     }
