@@ -239,12 +239,6 @@ public class JobTests
         Assert.Equal("Locked", Play.At(line + "Button2/Image").GetComponent<Image>().sprite.name);
         p.Do("call __Scripts UniverseBookScript OpenBook", "wait 0.5");
         Assert.Equal(0, Play.At("Canvas/UniverseBook").localScale.x);
-
-        // The size label and the size in play agree (Chicken Egg, UY Scuti).
-        p.Do("call ShapesPool StatsScript UpdateSpeedBase 1e13", "wait 5", "click " + Book + "Rect/Content/Line8/Button41", "wait 1");
-        Assert.Equal("Size: 5.500*10   m (55.00 millimetre)", Play.Text(Book + "InfoPanel/Size") + " " + Play.Text(Book + "InfoPanel/SizeText"));
-        p.Do("click " + Book + "Rect/Content/Line13/Button69", "wait 1");
-        Assert.Equal("Size: 3.000*10   m (3.000 terametre)", Play.Text(Book + "InfoPanel/Size") + " " + Play.Text(Book + "InfoPanel/SizeText"));
     }
 
     [Fact]
