@@ -139,11 +139,9 @@ public static class HelperClass {
 		// Always expresses the distance in yottametres (1e24 m), whatever its size. For example,
 		// 3e25 becomes "30.00000 yottametre". Mathf.Pow returns a float, so the factor 10^-24
 		// carries float rounding into the last digits.
-		string result = string.Empty;
 		// "n5" formats with the current culture, so the group and decimal separators follow the
 		// device's locale.
-		result = (a * Mathf.Pow (10, -24)).ToString("n5") + " yottametre";
-		return result;
+		return (a * Mathf.Pow (10, -24)).ToString("n5") + " yottametre";
 	}
 
 	//Convert Length number to text (n distance -> text distance)
