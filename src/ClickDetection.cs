@@ -15,8 +15,8 @@ public class ClickDetection : MonoBehaviour
     private AudioSource ads;
     private ResearchScript res;
 
-    private float infoAlpha;
-    private float desiredAlpha;
+    private float infoScale;
+    private float desiredScale;
 
     void Awake()
     {
@@ -44,7 +44,7 @@ public class ClickDetection : MonoBehaviour
         {
             // A zero-direction ray only hits colliders under the cursor point, so this is a point
             // test.
-            RaycastHit2D hit = Physics2D.Raycast(Camera.main.ScreenToWorldPoint(Input.mousePosition), (Vector2.zero));
+            RaycastHit2D hit = Physics2D.Raycast(Camera.main.ScreenToWorldPoint(Input.mousePosition), Vector2.zero);
 
             if (hit.transform != null) //If pointing at something
             {
@@ -64,25 +64,24 @@ public class ClickDetection : MonoBehaviour
             }
         }
 
-        if(infoAlpha != desiredAlpha)
+        if(infoScale != desiredScale)
         {
             // Timer restarts at 0 on each open or close, so the lerp starts gently and closes in
             // on the target as timer rises toward 1.
-            infoAlpha = Mathf.Lerp(infoAlpha, desiredAlpha, timer);
+            infoScale = Mathf.Lerp(infoScale, desiredScale, timer);
 
-            // Despite the name, infoAlpha drives the panel's scale, not its transparency.
-            infoPanel.localScale = Vector3.one * infoAlpha;
+            infoPanel.localScale = Vector3.one * infoScale;
 
             timer += Time.deltaTime * 2;
         }
         // Clamps the scale to the 0 to 1 range after each lerp step.
-        if(infoAlpha > 1)
+        if(infoScale > 1)
         {
-            infoAlpha = 1;
+            infoScale = 1;
         }
-        if(infoAlpha < 0)
+        if(infoScale < 0)
         {
-            infoAlpha = 0;
+            infoScale = 0;
         }
 	}
 
@@ -103,13 +102,13 @@ public class ClickDetection : MonoBehaviour
         // Resets any rotation left on the icon so each entry shows upright.
         icon.rectTransform.eulerAngles = Vector3.zero;
 
-        desiredAlpha = 1;
+        desiredScale = 1;
         timer = 0;
     }
 
     public void CloseInfo()
     {
-        desiredAlpha = 0;
+        desiredScale = 0;
         timer = 0;
     }
 }
