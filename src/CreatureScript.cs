@@ -3,7 +3,7 @@ using System.Collections;
 
 public class CreatureScript : MonoBehaviour
 {
-    private bool autoKill, ok;
+    private bool autoKill, collected;
 
     /// <summary>
     /// Makes the creature kill itself, awarding exp, once it reaches x = 10.
@@ -17,10 +17,10 @@ public class CreatureScript : MonoBehaviour
     {
         if(autoKill)
         {
-            if(transform.localPosition.x >= 10 && !ok)
+            if(transform.localPosition.x >= 10 && !collected)
             {
                 // The flag keeps exp from being awarded again on later frames during the fade.
-                ok = true;
+                collected = true;
                 GameObject.Find("__Scripts").GetComponent<LevelsScript>().AddExp(int.Parse(transform.name.Split(',')[0]), true);
                 Kill();
             }
