@@ -43,9 +43,9 @@ public class EndScript : MonoBehaviour
 
     public void SummonMedal()
     {
-        GameObject grph = Instantiate(medal) as GameObject;
+        GameObject newMedal = Instantiate(medal) as GameObject;
         // The name lets ResetAll find the medal by name later.
-        grph.name = "Medal";
+        newMedal.name = "Medal";
     }
 
     public void ResetAll()
@@ -86,9 +86,9 @@ public class EndScript : MonoBehaviour
 
         nextID = 0;
         dialog.FindChild(nextID.ToString()).gameObject.SetActive(true);
-        GameObject thng = Instantiate(endThingy) as GameObject;
+        GameObject end = Instantiate(endThingy) as GameObject;
         // Named "End" so Next and the reset methods can find it.
-        thng.name = "End";
+        end.name = "End";
     }
     
     void WaitForNext()
