@@ -44,15 +44,15 @@ public class UniverseBookScript : MonoBehaviour
 
 	public void UpdateUnlockCount(){
 		int count = HelperClass.GetObjectsCount ();
-		int oldCount = 0;
+		int unlockedCount = 0;
 		for (int i = 0; i < count; i++) {
 			Transform button = book.FindChild ("Rect").FindChild ("Content").FindChild ("Line" + (i / 5)).FindChild ("Button" + i);
 			// The unlocked count is read back from button state, not from maxUnlocked.
-			if(button.GetComponent<Button> ().interactable)oldCount++;
+			if(button.GetComponent<Button> ().interactable)unlockedCount++;
 		}
-		this.GetComponent<SaveClass> ().UpdateKongStats (oldCount);
+		this.GetComponent<SaveClass> ().UpdateKongStats (unlockedCount);
 		// With 3 of 8 unlocked this shows "3/8 (37.50%)"; a count of zero would divide by zero.
-		book.FindChild ("Counter").GetComponent<Text> ().text = oldCount + "/" + count + " (" + ((double)oldCount / (double)count * 100d).ToString("n2") + "%)";
+		book.FindChild ("Counter").GetComponent<Text> ().text = unlockedCount + "/" + count + " (" + ((double)unlockedCount / count * 100d).ToString("n2") + "%)";
 	}
 
 	public void OpenBook ()
