@@ -38,14 +38,14 @@ public class StatsScript : MonoBehaviour {
 	
 	public void Init () {
 		universeSize = 250 * System.Math.Pow(10,24);
-		speedL = ((GameObject.Find ("Canvas").transform.FindChild ("StatsLabels")).FindChild ("Speed")).GetComponent<Text>();
-		scaleL = ((GameObject.Find ("Canvas").transform.FindChild ("Scale")).FindChild ("Text")).GetComponent<Text>();
-		upgradesPanelSpeed = ((GameObject.Find ("Canvas").transform.FindChild ("Upgrades")).FindChild ("Speed")).GetComponent<Text>();
-		distanceTraveledL = ((GameObject.Find ("Canvas").transform.FindChild ("StatsLabels")).FindChild ("DistanceTraveled")).GetComponent<Text>();
+		speedL = GameObject.Find ("Canvas").transform.FindChild ("StatsLabels").FindChild ("Speed").GetComponent<Text>();
+		scaleL = GameObject.Find ("Canvas").transform.FindChild ("Scale").FindChild ("Text").GetComponent<Text>();
+		upgradesPanelSpeed = GameObject.Find ("Canvas").transform.FindChild ("Upgrades").FindChild ("Speed").GetComponent<Text>();
+		distanceTraveledL = GameObject.Find ("Canvas").transform.FindChild ("StatsLabels").FindChild ("DistanceTraveled").GetComponent<Text>();
 		distanceTraveledL.text = "Distance Traveled: "+HelperClass.DoubleToText(distanceTraveled);
-		distanceLeftL = ((GameObject.Find ("Canvas").transform.FindChild ("StatsLabels")).FindChild ("DistanceLeft")).GetComponent<Text>();
+		distanceLeftL = GameObject.Find ("Canvas").transform.FindChild ("StatsLabels").FindChild ("DistanceLeft").GetComponent<Text>();
 		distanceLeftL.text = "Distance Left: "+HelperClass.DoubleToText(universeSize - distanceTraveled);
-		rpmText = (GameObject.Find ("Canvas").transform.FindChild ("StatsLabels").FindChild ("RPM")).GetComponent<Text>();
+		rpmText = GameObject.Find ("Canvas").transform.FindChild ("StatsLabels").FindChild ("RPM").GetComponent<Text>();
 		sms = gameObject.GetComponent<ShapeMovement>();
 		sps = gameObject.GetComponent<ShapeSpanwer>();
 		bgs = new SpriteRenderer[bgList.Length];
