@@ -175,21 +175,21 @@ public class StatsScript : MonoBehaviour {
 			scaleSizeT = scaleSize*8;
 			myTimer = 0;
 			//update scaleL
-			string ab = HelperClass.DoubleToText(scaleSizeT);
-			string[] ba = ab.Split(' ');
-			string[] cba = ba[0].Split('.');
+			string scaleText = HelperClass.DoubleToText(scaleSizeT);
+			string[] words = scaleText.Split(' ');
+			string[] number = words[0].Split('.');
 			// A value reading exactly "1.000" of a unit gets no plural "s"; this assumes
 			// DoubleToText always gives a part after the dot and a unit after a space.
-			if (cba[0].Length == 1 && cba[0][0] == '1' && cba[1] == "000") {
-				if(cba.Length > 1)
-					scaleL.text = cba[0]+"."+cba[1]+" "+ba[1];
+			if (number[0].Length == 1 && number[0][0] == '1' && number[1] == "000") {
+				if(number.Length > 1)
+					scaleL.text = number[0]+"."+number[1]+" "+words[1];
 				else
-					scaleL.text = cba[0]+" "+ba[1];
+					scaleL.text = number[0]+" "+words[1];
 			} else {
-				if (cba.Length > 1)
-					scaleL.text = cba[0]+"."+cba[1]+" "+ba[1]+"s"; //indicates the display of size is per second
+				if (number.Length > 1)
+					scaleL.text = number[0]+"."+number[1]+" "+words[1]+"s"; //indicates the display of size is per second
 				else
-					scaleL.text = cba[0]+" "+ba[1]+"s";
+					scaleL.text = number[0]+" "+words[1]+"s";
 			}
 			
 			sms.updateSize = true;
@@ -207,9 +207,8 @@ public class StatsScript : MonoBehaviour {
 			}
 		}
 		// Spawn indexes are refreshed once after the loop rather than once per step.
-		if (updatedScale == true) {
+		if (updatedScale) {
 			sps.UpdateSpawnIndexes(scaleSizeT, false);
-			updatedScale = false;
 		}
 	}
 	
@@ -265,16 +264,16 @@ public class StatsScript : MonoBehaviour {
 	
 	//used by sms
 	public void UpdateScaleSize() {
-		string ab = HelperClass.DoubleToText(scaleSizeT);
-		string[] ba = ab.Split(' ');
-		string[] cba = ba[0].Split('.');
-		if (cba[0].Length == 1 && cba[0][0] == '1' && cba[1] == "000") {
-			scaleL.text = cba[0]+"."+cba[1]+" "+ba[1];
-		} else if (cba.Length > 1) {
-			scaleL.text = cba[0]+"."+cba[1]+" "+ba[1]+"s"; //indicates the display of size is per second
+		string scaleText = HelperClass.DoubleToText(scaleSizeT);
+		string[] words = scaleText.Split(' ');
+		string[] number = words[0].Split('.');
+		if (number[0].Length == 1 && number[0][0] == '1' && number[1] == "000") {
+			scaleL.text = number[0]+"."+number[1]+" "+words[1];
+		} else if (number.Length > 1) {
+			scaleL.text = number[0]+"."+number[1]+" "+words[1]+"s"; //indicates the display of size is per second
 		} else {
 			// From 1,000 yottametres on the text has no dot, as UpdateSpeed allows for.
-			scaleL.text = cba[0]+" "+ba[1]+"s";
+			scaleL.text = number[0]+" "+words[1]+"s";
 		}
 		
 		sps.UpdateSpawnIndexes(scaleSizeT, true);
