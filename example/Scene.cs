@@ -139,7 +139,7 @@ public static class Scene
     }
 
     /// <summary>The player's prefab: a shape for each tier, "1" showing, with the parts that
-    /// UpgradesScript.DoTheThing shows, all hidden.</summary>
+    /// UpgradesScript.ShowOnPlayer shows, all hidden.</summary>
     private static GameObject Player()
     {
         GameObject player = new GameObject("Player");

@@ -134,8 +134,8 @@ public class UpgradesScript : MonoBehaviour {
 
         // The fresh copy of defaultPlayer starts with no upgrade parts shown; the loop at the end
         // of this method switches on the ones already owned.
-        GameObject a = Instantiate(defaultPlayer) as GameObject;
-        a.name = "Player";
+        GameObject player = Instantiate(defaultPlayer) as GameObject;
+        player.name = "Player";
 
         // Tier 7 is the last one, so the next-tier button and its requirement text are hidden
         // rather than disabled.
@@ -151,15 +151,15 @@ public class UpgradesScript : MonoBehaviour {
             reqLevelT.text = "(Required lvl " + (tier * 25) + " & all upgrades)";
             // The button is interactable only when every slot in upgradesHave is true and the
             // level requirement holds; both checks must pass.
-            bool fillySilly = true;
+            bool allBought = true;
             for (int i = 0; i < upgradesHave.Length; i++)
             {
                 if (upgradesHave[i] == false)
                 {
-                    fillySilly = false;
+                    allBought = false;
                 }
             }
-            buttonTier.interactable = fillySilly;
+            buttonTier.interactable = allBought;
             if (lvs.level < tier * 25)
             {
                 buttonTier.interactable = false;
@@ -178,7 +178,7 @@ public class UpgradesScript : MonoBehaviour {
         {
             // Child "1" is the first tier's shape, which a fresh player always has; on any later
             // tier it is removed and the child named after the current tier is shown instead.
-            Destroy(GameObject.Find("Player").transform.FindChild("" + (1)) .gameObject);
+            Destroy(GameObject.Find("Player").transform.FindChild("1").gameObject);
 
             GameObject.Find("Player").transform.FindChild("" + tier).gameObject.SetActive(true);
         }
@@ -192,7 +192,7 @@ public class UpgradesScript : MonoBehaviour {
                 // Only the visual part is reapplied here, not sts.UpdateSpeedUpgrades, so loading
                 // owned upgrades restores the look without adding their speed effect a second
                 // time.
-                DoTheThing(i);
+                ShowOnPlayer(i);
             }
         }
     }
@@ -258,21 +258,21 @@ public class UpgradesScript : MonoBehaviour {
             upgradesPanel.FindChild(id + "").GetComponent<Button>().interactable = false;
             sts.UpdateSpeedUpgrades(upgrades[id + (tier - 1) * 9].effect);
             upgradesHave[id] = true;
-            DoTheThing(id);
+            ShowOnPlayer(id);
 
             // Buying the last upgrade can unlock the next tier only if the level is already high
             // enough; otherwise UpdateLevel unlocks it later.
             if(lvs.level >= 25 * tier)
             {
-                bool fillySilly = true;
+                bool allBought = true;
                 for (int i = 0; i < upgradesHave.Length; i++)
                 {
                     if (upgradesHave[i] == false)
                     {
-                        fillySilly = false;
+                        allBought = false;
                     }
                 }
-                if (fillySilly)
+                if (allBought)
                 {
                     buttonTier.interactable = true;
                 }
@@ -339,16 +339,16 @@ public class UpgradesScript : MonoBehaviour {
     {
         if(level >= 25 * tier)
         {
-            bool fillySilly = true;
+            bool allBought = true;
             for (int i = 0; i < upgradesHave.Length; i++)
             {
                 if (upgradesHave[i] == false)
                 {
-                    fillySilly = false;
+                    allBought = false;
                 }
             }
             // Only ever turns the button on; it is turned off by TierUp or InitPurchases.
-            if (fillySilly)
+            if (allBought)
             {
                 buttonTier.interactable = true;
             }
@@ -385,7 +385,7 @@ public class UpgradesScript : MonoBehaviour {
         upgradesPanel.localScale = Vector3.zero;
     }
 
-    public void DoTheThing(int id)
+    public void ShowOnPlayer(int id)
     { // acutally makes the upgrade and makes changes to the player
         // Same flat index as ShowInfo and Buy; the case numbers below must stay in step with the
         // order of the upgrades list, e.g. tier 2 slot 0 is realId 9, the amoeba eyes.
