@@ -25,10 +25,10 @@ public class UpgradesScript : MonoBehaviour {
 
     public void InitUpgrades()
     {
-        panelPoses = new Vector3[] { new Vector3(47f, 30f, 0), new Vector3
-        (127f, 30f, 0), new Vector3(207f, 30f, 0), new Vector3(47f, -50f, 0), new Vector3
-        (127f, -50f, 0), new Vector3(207f, -50f, 0), new Vector3(47f, -130f, 0), new Vector3
-        (127f, -130f, 0), new Vector3(207f, -130f, 0)};
+        panelPoses = new Vector3[] {
+            new Vector3(47f, 30f, 0), new Vector3(127f, 30f, 0), new Vector3(207f, 30f, 0),
+            new Vector3(47f, -50f, 0), new Vector3(127f, -50f, 0), new Vector3(207f, -50f, 0),
+            new Vector3(47f, -130f, 0), new Vector3(127f, -130f, 0), new Vector3(207f, -130f, 0)};
 
         upgradesPanel = GameObject.Find("Canvas").transform.FindChild("Upgrades");
         infoPanel = upgradesPanel.FindChild("Panel");
