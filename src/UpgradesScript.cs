@@ -323,7 +323,7 @@ public class UpgradesScript : MonoBehaviour {
         // match.
         upgradesHave = new bool[9];
 
-        for (int i = 0; i < 9; i++)
+        for (int i = 0; i < upgradesHave.Length; i++)
         {
             upgradesPanel.FindChild(i + "").GetChild(0).GetComponent<Image>().sprite = xSprite;
             upgradesPanel.FindChild(i + "").GetComponent<Button>().interactable = true;
