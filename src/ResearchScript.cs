@@ -28,8 +28,8 @@ public class ResearchScript : MonoBehaviour
     {
         // Rows in the Research content beyond these nine entries would index past the end of these
         // lists.
-        basePrices = new List<double>() { 10  , 1000  , 8e+6  , (10.0E+08) , 100E+009 , 500E+009   , 4E+012 , 300 * System.Math.Pow(10,12), 40 * System.Math.Pow(10,15) };
-        baseRPS =    new List<double>() { 1   , 25    , 600   , (15000)    , 400000   , 1000000    , 11E+006 , (333333333.33333333), 7E+009 };
+        basePrices = new List<double>() { 10  , 1000  , 8e+6  , 10.0E+08 , 100E+009 , 500E+009   , 4E+012 , 300 * System.Math.Pow(10,12), 40 * System.Math.Pow(10,15) };
+        baseRPS =    new List<double>() { 1   , 25    , 600   , 15000    , 400000   , 1000000    , 11E+006 , 333333333.33333333, 7E+009 };
         myResearh  = new List<int>() { 0, 0, 0, 0, 0, 0, 0, 0, 0 };
         rpsMultiplier  = 1;
         rpsTMultiplier = 1;
